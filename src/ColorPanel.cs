@@ -9,7 +9,7 @@ namespace ColorCoder {
 		private string    colorName;
 		private int       sortNum;
 		/// <summary>
-		/// The toggle tests against this value, so panel and label both start with it.
+		/// Panel and label start with this value and return to it when the pointer leaves.
 		/// </summary>
 		private Color     DefaultBackColor = System.Drawing.Color.White;
 		private Color     RolloverColor;
@@ -79,11 +79,11 @@ namespace ColorCoder {
 				
 		#region Internal Event Handlers
 		/// <summary>
-		/// Toggles instead of setting, so each enter needs a matching leave. Crossing from panel
-		/// onto label fires leave then enter, which restores the highlight.
+		/// Highlights while the pointer is over the panel, its swatch or its label; the pointer
+		/// decides, so the order and number of enters and leaves do not matter.
 		/// </summary>
 		internal void ChangeBackground(object sender, EventArgs e) {
-			if(this.BackColor.Equals(DefaultBackColor)) {
+			if(this.ClientRectangle.Contains(this.PointToClient(Cursor.Position))) {
 				this.BackColor = RolloverColor;
 				ClrLabel.BackColor = RolloverColor;
 				BorderStyle = BorderStyle.FixedSingle;

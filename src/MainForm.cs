@@ -1518,10 +1518,10 @@ namespace ColorCoder
 	
 		private void ChangeBackground(object sender, System.EventArgs e)
 		{
-			// MouseEnter and MouseLeave share this handler and toggle on the current back colour.
-			// Each label must therefore start at SystemColors.Control, and the two events must
-			// alternate.
-			if(((Label)sender).BackColor.Equals(System.Drawing.SystemColors.Control))
+			// MouseEnter and MouseLeave share this handler, which highlights the label while the
+			// pointer is over it. A BorderStyle change can raise the two events again, so the
+			// pointer decides, not the current back colour.
+			if(((Label)sender).ClientRectangle.Contains(((Label)sender).PointToClient(Cursor.Position)))
 			{
 				((Label)sender).BackColor = LabelRolloverColor;
 				((Label)sender).BorderStyle = BorderStyle.FixedSingle;
