@@ -12,7 +12,7 @@ namespace ColorCoder
 		/// Light highlight of a control under the pointer; it differs from Color.White and
 		/// SystemColors.Control, which the rollover handlers test against.
 		/// </summary>
-		public static Color VSNetRolloverColor = Color.FromArgb(193, 210, 238);
+		public static readonly Color VSNetRolloverColor = Color.FromArgb(193, 210, 238);
 
 		/// <summary>
 		/// Six upper-case hex digits with no "#", e.g. 255, 0, 0 gives "FF0000".
