@@ -39,9 +39,7 @@ namespace ColorCoder.Tests
 		{
 			using(MainForm form = Ui.Start())
 			{
-				Ui.Get<NumericUpDown>(form, "spnRed").Value = 255;
-				Ui.Get<NumericUpDown>(form, "spnGreen").Value = 0;
-				Ui.Get<NumericUpDown>(form, "spnBlue").Value = 0;
+				Ui.SetRgb(form, 255, 0, 0);
 
 				Assert.Equal("FF0000", Ui.Get<TextBox>(form, "txtHex").Text);
 				Assert.Equal(Color.Red.ToArgb(), Ui.Argb(Ui.Get<Panel>(form, "pnlColor")));
@@ -161,9 +159,7 @@ namespace ColorCoder.Tests
 		{
 			using(MainForm form = Ui.Start())
 			{
-				Ui.Get<NumericUpDown>(form, "spnRed").Value = 255;
-				Ui.Get<NumericUpDown>(form, "spnGreen").Value = 128;
-				Ui.Get<NumericUpDown>(form, "spnBlue").Value = 0;
+				Ui.SetRgb(form, 255, 128, 0);
 				Label copyHex = Ui.Get<Label>(form, "lblCopyHexCode");
 
 				Ui.Raise(copyHex, "MouseDown", Ui.Mouse(MouseButtons.Left));
@@ -218,9 +214,7 @@ namespace ColorCoder.Tests
 				Label dropper = Ui.Get<Label>(form, "lblDropper");
 
 				// A known colour in the colour panel reads back from the screen, at full size and scaled.
-				Ui.Get<NumericUpDown>(form, "spnRed").Value = 20;
-				Ui.Get<NumericUpDown>(form, "spnGreen").Value = 160;
-				Ui.Get<NumericUpDown>(form, "spnBlue").Value = 70;
+				Ui.SetRgb(form, 20, 160, 70);
 				color.Refresh();
 				Ui.Settle();
 				Point inside = color.PointToScreen(new Point(20, 20));

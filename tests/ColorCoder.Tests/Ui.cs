@@ -41,6 +41,14 @@ namespace ColorCoder.Tests
 			return (T)parent.Controls.Find(name, true)[0];
 		}
 
+		/// <summary>Turns the Red, Green and Blue spinners to the values, one after another.</summary>
+		public static void SetRgb(MainForm form, int red, int green, int blue)
+		{
+			Get<NumericUpDown>(form, "spnRed").Value = red;
+			Get<NumericUpDown>(form, "spnGreen").Value = green;
+			Get<NumericUpDown>(form, "spnBlue").Value = blue;
+		}
+
 		public static object Call(object target, string method, params object[] args)
 		{
 			return target.GetType().GetMethod(method, Any).Invoke(target, args);
