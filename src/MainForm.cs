@@ -1536,19 +1536,29 @@ namespace ColorCoder
 		private void lblHelp_Click(object sender, System.EventArgs e)
 		{
 			// Relative paths resolve against the current working directory, and the Help subfolder
-			// is tried first. Process.Start opens the file with its associated viewer.
+			// is tried first. OpenHelpFile opens the file in its viewer.
 			if (System.IO.File.Exists("Help/ColorCoderHelp.chm"))
 			{
-				System.Diagnostics.Process.Start("Help/ColorCoderHelp.chm");
+				OpenHelpFile("Help/ColorCoderHelp.chm");
 			}
 			else if (System.IO.File.Exists(HelpFileName))
 			{
-				System.Diagnostics.Process.Start(HelpFileName);
+				OpenHelpFile(HelpFileName);
 			}
 			else
 			{
 				MessageBox.Show(this, "Cannot find help file (ColorCoderHelp.chm)", "Cannot Find File", MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
+		}
+
+		private static void OpenHelpFile(string file)
+		{
+			// On Unix xdg-open starts the desktop's CHM viewer; elsewhere Process.Start opens the
+			// file with its associated viewer.
+			if (Environment.OSVersion.Platform == PlatformID.Unix)
+				System.Diagnostics.Process.Start("xdg-open", "\"" + file + "\"");
+			else
+				System.Diagnostics.Process.Start(file);
 		}
 
 		private void DrawComboBoxItems(System.Object obj, System.Windows.Forms.DrawItemEventArgs e)

@@ -275,16 +275,30 @@ namespace ColorCoder.Tests
 		public void HelpFileIsWhereTheHelpButtonLooksAndItsAbsenceIsReported()
 		{
 			string start = Directory.GetCurrentDirectory();
-			string empty = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-			Directory.CreateDirectory(empty);
+			string path = Environment.GetEnvironmentVariable("PATH");
+			// A folder without the help file, holding an xdg-open that records its arguments.
+			string tools = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+			string opened = Path.Combine(tools, "opened");
+			Directory.CreateDirectory(tools);
+			File.WriteAllText(Path.Combine(tools, "xdg-open"), "#!/bin/sh\necho \"$@\" > \"$0.tmp\" && mv \"$0.tmp\" " + opened + "\n");
+			System.Diagnostics.Process.Start("chmod", "+x " + Path.Combine(tools, "xdg-open")).WaitForExit();
+			Environment.SetEnvironmentVariable("PATH", tools + ":" + path);
 			try
 			{
 				// The start command runs the program from its own folder.
 				Directory.SetCurrentDirectory(Path.GetDirectoryName(typeof(MainForm).Assembly.Location));
 				byte[] chm = File.ReadAllBytes("Help/ColorCoderHelp.chm");
 				Assert.Equal("ITSF", Encoding.ASCII.GetString(chm, 0, 4));
+				using(MainForm form = Ui.Start())
+				{
+					Ui.Raise(Ui.Get<Label>(form, "lblHelp"), "Click", EventArgs.Empty);
+					for(int i = 0; i < 50 && !File.Exists(opened); i++)
+						Ui.Settle();
+					Assert.Equal("Help/ColorCoderHelp.chm\n", File.ReadAllText(opened));
+					Assert.True(form.Visible);
+				}
 
-				Directory.SetCurrentDirectory(empty);
+				Directory.SetCurrentDirectory(tools);
 				using(MainForm form = Ui.Start())
 				{
 					Label help = Ui.Get<Label>(form, "lblHelp");
@@ -293,8 +307,9 @@ namespace ColorCoder.Tests
 			}
 			finally
 			{
+				Environment.SetEnvironmentVariable("PATH", path);
 				Directory.SetCurrentDirectory(start);
-				Directory.Delete(empty);
+				Directory.Delete(tools, true);
 			}
 		}
 
