@@ -1457,6 +1457,8 @@ namespace ColorCoder
 			{
 				// Clearing the zoom preview lets the panel's BackColor show the picked colour
 				// again.
+				if(pnlColor.BackgroundImage != null)
+					pnlColor.BackgroundImage.Dispose();
 				pnlColor.BackgroundImage = null;
 				Point MousePosition = Cursor.Position;
 				// The sample's top-right corner sits DropperCursorOffset pixels left of and below
@@ -1469,6 +1471,7 @@ namespace ColorCoder
 				UsingDropper = false; 
 				Bitmap UnmagnifiedBitmap = ScreenCapture.CaptureScreen(TopLeft.X - DropperSize.Width, TopLeft.Y, DropperSize);
 				Color colorSelected = ColorUtility.AverageColors(UnmagnifiedBitmap);
+				UnmagnifiedBitmap.Dispose();
 				SetColor(colorSelected);
 			}
 		}
@@ -1512,6 +1515,11 @@ namespace ColorCoder
 				G.DrawRectangle(pen2, SampleArea);
 				G.DrawLine(pen, Center.X, Center.Y - Distance, Center.X, Center.Y + Distance);
 				G.DrawLine(pen, Center.X - Distance, Center.Y, Center.X + Distance, Center.Y);
+				G.Dispose();
+				pen.Dispose();
+				pen2.Dispose();
+				if(pnlColor.BackgroundImage != null)
+					pnlColor.BackgroundImage.Dispose();
 				pnlColor.BackgroundImage = ZoomedBitmap;
 			}
 		}
@@ -1580,6 +1588,7 @@ namespace ColorCoder
 			System.Drawing.Brush b2 = new System.Drawing.SolidBrush(System.Drawing.SystemColors.GrayText);
 			System.Drawing.Brush b3 = new System.Drawing.SolidBrush(LabelRolloverColor);
 			System.Drawing.Brush b4 = new System.Drawing.SolidBrush(System.Drawing.SystemColors.HighlightText);
+			System.Drawing.Font font = new Font(FontFamily.GenericSansSerif,8.5f);
 
 			// Repaint combox box items
 			if(cbx.Enabled)
@@ -1587,7 +1596,7 @@ namespace ColorCoder
 				// Header label
 				if(e.Index==0)
 				{
-					g.DrawString(colorObj.ColorName, new Font(FontFamily.GenericSansSerif,8.5f), b1,PAD_FROM_LEFT - 2,DrawRectangle.Top+PAD_FROM_TOP -1, StringFormat.GenericDefault);
+					g.DrawString(colorObj.ColorName, font, b1,PAD_FROM_LEFT - 2,DrawRectangle.Top+PAD_FROM_TOP -1, StringFormat.GenericDefault);
 				}
 				else
 				{
@@ -1596,8 +1605,8 @@ namespace ColorCoder
 					{
 						// ComboBoxEdit is the face of the closed box, so the chosen item is drawn
 						// there on white without the highlight.
-						g.FillRectangle(new System.Drawing.SolidBrush(System.Drawing.Color.White), DrawRectangle);
-						g.DrawRectangle(new System.Drawing.Pen(System.Drawing.Color.White), DrawRectangle);
+						g.FillRectangle(System.Drawing.Brushes.White, DrawRectangle);
+						g.DrawRectangle(System.Drawing.Pens.White, DrawRectangle);
 					}
 					// Repaint highlighted item
 					else if((e.State & DrawItemState.Selected) > 0)
@@ -1608,14 +1617,14 @@ namespace ColorCoder
 					// Repaint everything else
 					else
 					{
-						g.FillRectangle(new System.Drawing.SolidBrush(System.Drawing.Color.White), DrawRectangle);
-						g.DrawRectangle(new System.Drawing.Pen(System.Drawing.Color.White), DrawRectangle);
+						g.FillRectangle(System.Drawing.Brushes.White, DrawRectangle);
+						g.DrawRectangle(System.Drawing.Pens.White, DrawRectangle);
 					}
 
 					// Draw normal color box
 					g.FillRectangle(b0, PAD_FROM_LEFT, DrawRectangle.Top+PAD_FROM_TOP, SAMPLE_BOX.Width, SAMPLE_BOX.Height);
 					g.DrawRectangle(System.Drawing.Pens.Black, PAD_FROM_LEFT, DrawRectangle.Top+PAD_FROM_TOP, SAMPLE_BOX.Width, SAMPLE_BOX.Height);
-					g.DrawString(colorObj.ColorName, new Font(FontFamily.GenericSansSerif,8.5f), b1,PAD_FROM_LEFT + SAMPLE_BOX.Width + 3,DrawRectangle.Top+PAD_FROM_TOP - 1, StringFormat.GenericDefault);
+					g.DrawString(colorObj.ColorName, font, b1,PAD_FROM_LEFT + SAMPLE_BOX.Width + 3,DrawRectangle.Top+PAD_FROM_TOP - 1, StringFormat.GenericDefault);
 				}
 			}
 			// Repaint combox box items
@@ -1626,16 +1635,18 @@ namespace ColorCoder
 				{
 					// A disabled combo draws all entries in GrayText but keeps the real swatch
 					// colours.
-					g.DrawString(colorObj.ColorName, new Font(FontFamily.GenericSansSerif,8.5f), b2,PAD_FROM_LEFT - 2,DrawRectangle.Top + 1, StringFormat.GenericDefault);
+					g.DrawString(colorObj.ColorName, font, b2,PAD_FROM_LEFT - 2,DrawRectangle.Top + 1, StringFormat.GenericDefault);
 				}
 				else
 				{
 					// Draw disabled actual color
 					g.FillRectangle(b0, PAD_FROM_LEFT, DrawRectangle.Top+PAD_FROM_TOP, SAMPLE_BOX.Width, SAMPLE_BOX.Height);
 					g.DrawRectangle(System.Drawing.Pens.Black, PAD_FROM_LEFT, DrawRectangle.Top+PAD_FROM_TOP, SAMPLE_BOX.Width, SAMPLE_BOX.Height);
-					g.DrawString(colorObj.ColorName, new Font(FontFamily.GenericSansSerif,8.5f), b2,PAD_FROM_LEFT + SAMPLE_BOX.Width + 3,DrawRectangle.Top+PAD_FROM_TOP - 1, StringFormat.GenericDefault);
+					g.DrawString(colorObj.ColorName, font, b2,PAD_FROM_LEFT + SAMPLE_BOX.Width + 3,DrawRectangle.Top+PAD_FROM_TOP - 1, StringFormat.GenericDefault);
 				}
 			}
+			font.Dispose();
+			b0.Dispose(); b1.Dispose(); b2.Dispose(); b3.Dispose(); b4.Dispose();
 		}
 		#endregion
 

@@ -27,6 +27,9 @@ namespace ColorCoder
 			string lpszOutput, IntPtr lpInitData);
 
 		[DllImportAttribute("gdi32.dll")]
+		private static extern bool DeleteDC(IntPtr hdc);
+
+		[DllImportAttribute("gdi32.dll")]
 		public static extern int GetStretchBltMode(IntPtr hdc);
 
 		[DllImportAttribute("gdi32.dll")]
@@ -43,17 +46,16 @@ namespace ColorCoder
 		/// </summary>
 		public static Bitmap CaptureScreen() 
 		{
-			// The display DC is created here and never deleted; only the Graphics wrapper's HDC is
-			// released.
-			IntPtr hScreenDC = CreateDC("DISPLAY",null,null,IntPtr.Zero);
-			Graphics gfxScreen = Graphics.FromHdc(hScreenDC);
+			// The display DC is created here and deleted once the copy is done.
+			IntPtr hDisplayDC = CreateDC("DISPLAY",null,null,IntPtr.Zero);
+			Graphics gfxScreen = Graphics.FromHdc(hDisplayDC);
 
 			Bitmap bmp;
 			Graphics g;
 			bmp = new Bitmap(Screen.PrimaryScreen.Bounds.Width, Screen.PrimaryScreen.Bounds.Height, gfxScreen);
 			// The HDC from GetHdc is the one BitBlt reads and ReleaseHdc later takes back, so the
 			// two calls must stay paired on gfxScreen.
-			hScreenDC = gfxScreen.GetHdc();
+			IntPtr hScreenDC = gfxScreen.GetHdc();
 
 			g = Graphics.FromImage(bmp);
 			// While this HDC is held, g cannot be drawn on through GDI+; it is released before the
@@ -74,6 +76,9 @@ namespace ColorCoder
 
 			gfxScreen.ReleaseHdc(hScreenDC);
 			g.ReleaseHdc(hDestDC);
+			g.Dispose();
+			gfxScreen.Dispose();
+			DeleteDC(hDisplayDC);
 			return bmp;
 		}
 
@@ -83,13 +88,13 @@ namespace ColorCoder
 		/// </summary>
 		public static Bitmap CaptureScreen(int x, int y, Size srcSize) 
 		{
-			IntPtr hScreenDC = CreateDC("DISPLAY",null,null,IntPtr.Zero);
-			Graphics gfxScreen = Graphics.FromHdc(hScreenDC);
+			IntPtr hDisplayDC = CreateDC("DISPLAY",null,null,IntPtr.Zero);
+			Graphics gfxScreen = Graphics.FromHdc(hDisplayDC);
 
 			Bitmap bmp;
 			Graphics g;
 			bmp = new Bitmap(srcSize.Width, srcSize.Height, gfxScreen);
-			hScreenDC = gfxScreen.GetHdc();
+			IntPtr hScreenDC = gfxScreen.GetHdc();
 
 			g = Graphics.FromImage(bmp);
 			IntPtr hDestDC = g.GetHdc();
@@ -106,6 +111,9 @@ namespace ColorCoder
 
 			gfxScreen.ReleaseHdc(hScreenDC);
 			g.ReleaseHdc(hDestDC);
+			g.Dispose();
+			gfxScreen.Dispose();
+			DeleteDC(hDisplayDC);
 			return bmp;			
 		}
 
@@ -115,13 +123,13 @@ namespace ColorCoder
 		/// </summary>
 		public static Bitmap CaptureScreen(int x, int y, Size srcSize, Size destSize) 
 		{
-			IntPtr hScreenDC = CreateDC("DISPLAY",null,null,IntPtr.Zero);
-			Graphics gfxScreen = Graphics.FromHdc(hScreenDC);
+			IntPtr hDisplayDC = CreateDC("DISPLAY",null,null,IntPtr.Zero);
+			Graphics gfxScreen = Graphics.FromHdc(hDisplayDC);
 
 			Bitmap bmp;
 			Graphics g;         
 			bmp = new Bitmap(destSize.Width, destSize.Height, gfxScreen);
-			hScreenDC = gfxScreen.GetHdc();
+			IntPtr hScreenDC = gfxScreen.GetHdc();
 
 			g = Graphics.FromImage(bmp);
 			IntPtr hDestDC = g.GetHdc();
@@ -141,6 +149,9 @@ namespace ColorCoder
 
 			gfxScreen.ReleaseHdc(hScreenDC);
 			g.ReleaseHdc(hDestDC);
+			g.Dispose();
+			gfxScreen.Dispose();
+			DeleteDC(hDisplayDC);
 			return bmp;			
 		}		
 

@@ -1,6 +1,6 @@
 /*
- * Stand-in for Windows' gdi32.dll, for Mono on X11: only the three functions that ScreenCapture
- * calls (CreateDC, BitBlt, StretchBlt), reading the real screen. It is not Windows' GDI: an HDC
+ * Stand-in for Windows' gdi32.dll, for Mono on X11: only the functions that ScreenCapture calls
+ * (CreateDC, DeleteDC, BitBlt, StretchBlt), reading the real screen. It is not Windows' GDI: an HDC
  * here is a libgdiplus graphics, as Mono's Graphics.GetHdc and Graphics.FromHdc treat it, the
  * source of every copy is the X screen, and the raster operation is always a plain copy.
  * The build makes it libgdi32.so beside ColorCoder.exe, and App.config maps gdi32.dll to it.
@@ -18,25 +18,28 @@ int GdipReleaseDC(GpGraphics *graphics, void *hdc);
 int GdipCreateBitmapFromScan0(int width, int height, int stride, int format, unsigned char *scan0, GpBitmap **bitmap);
 int GdipDrawImageRectI(GpGraphics *graphics, GpBitmap *image, int x, int y, int width, int height);
 int GdipDisposeImage(GpBitmap *image);
+int GdipDeleteGraphics(GpGraphics *graphics);
 
 #define PixelFormat32bppARGB 0x26200A
 
 static Display *display;
 
-/* The whole X screen, as a graphics on the root window; made once and kept, since callers never
- * delete it. */
+/* The whole X screen, as a new graphics on the root window, until DeleteDC. */
 void *CreateDC(const char *driver, const char *device, const char *output, void *initData)
 {
-	static GpGraphics *screen;
+	GpGraphics *screen;
 	if (!driver || strcmp(driver, "DISPLAY") != 0)
 		return NULL;
-	if (!screen) {
-		if (!display)
-			display = XOpenDisplay(NULL);
-		if (!display || GdipCreateFromXDrawable_linux(DefaultRootWindow(display), display, &screen) != 0)
-			return NULL;
-	}
+	if (!display)
+		display = XOpenDisplay(NULL);
+	if (!display || GdipCreateFromXDrawable_linux(DefaultRootWindow(display), display, &screen) != 0)
+		return NULL;
 	return screen;
+}
+
+int DeleteDC(GpGraphics *hdc)
+{
+	return hdc && GdipDeleteGraphics(hdc) == 0;
 }
 
 /* Copies the screen rectangle at (xSrc, ySrc), wSrc x hSrc, scaled to the nearest pixel into the

@@ -233,7 +233,13 @@ namespace ColorCoder.Tests
 				Ui.Settle();
 				Ui.Raise(dropper, "MouseMove", Ui.Mouse(MouseButtons.Left));
 				Assert.Equal(other.BackColor.ToArgb(), ((Bitmap)color.BackgroundImage).GetPixel(5, 5).ToArgb());
+				// Each preview is disposed once the next one, or the pick, replaces it.
+				Image preview = color.BackgroundImage;
+				Ui.Raise(dropper, "MouseMove", Ui.Mouse(MouseButtons.Left));
+				Assert.Throws<ArgumentException>(() => preview.Width);
+				preview = color.BackgroundImage;
 				Ui.Raise(dropper, "MouseUp", Ui.Mouse(MouseButtons.Left));
+				Assert.Throws<ArgumentException>(() => preview.Width);
 
 				Assert.Null(color.BackgroundImage);
 				Assert.Equal(other.BackColor.ToArgb(), Ui.Argb(color));
