@@ -66,7 +66,7 @@ namespace ColorCoder
 			const Int32 SRCCOPY = 13369376;
 			// The return value is ignored, so a failed copy yields a bitmap with undrawn content
 			// rather than an error.
-			bool retval = BitBlt(
+			BitBlt(
 				hDestDC,
 				0,0,                                // xdest,ydest
 				Screen.PrimaryScreen.Bounds.Width,Screen.PrimaryScreen.Bounds.Height, // width,height
@@ -101,7 +101,7 @@ namespace ColorCoder
 
 			// bitblt over
 			const Int32 SRCCOPY = 13369376;
-			bool retval = BitBlt(
+			BitBlt(
 				hDestDC,
 				0,0,                        // xdest,ydest
 				srcSize.Width, srcSize.Height, // width,height
@@ -138,7 +138,7 @@ namespace ColorCoder
 			const Int32 SRCCOPY = 13369376;
 			// The stretch mode is left as the destination DC has it, so shrinking uses whatever
 			// mode that DC already has.
-			bool retval = StretchBlt(
+			StretchBlt(
 				hDestDC,
 				0,0,                        // xdest,ydest
 				destSize.Width, destSize.Height, // width,height
