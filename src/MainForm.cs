@@ -1229,7 +1229,7 @@ namespace ColorCoder
 			else if(sender.Equals(lblCopyHslCode) && e.Button.Equals(System.Windows.Forms.MouseButtons.Left))
 			{
 				// Produces text such as "0, 100%, 50%" from the HSL boxes as they currently read.
-				Clipboard.SetDataObject(Convert.ToString(txtHue.Text) + ", " + Convert.ToString(txtSat.Text) + "%, " + Convert.ToString(txtLit.Text) + "%");
+				Clipboard.SetDataObject(txtHue.Text + ", " + txtSat.Text + "%, " + txtLit.Text + "%");
 			}
 		}
 
@@ -1292,14 +1292,14 @@ namespace ColorCoder
 		/// <param name="e"></param>
 		private void TrackBarHandler(object sender, System.EventArgs e)
 		{
-			SetColor(Convert.ToInt32(tbHue.Value), Convert.ToDouble(tbSat.Value), Convert.ToDouble(tbLit.Value));
+			SetColor(tbHue.Value, Convert.ToDouble(tbSat.Value), Convert.ToDouble(tbLit.Value));
 			// Update field that triggered event
 			if(sender.Equals(tbHue))
-				txtHue.Text = System.Convert.ToString(Convert.ToInt32(tbHue.Value));
+				txtHue.Text = System.Convert.ToString(tbHue.Value);
 			else if(sender.Equals(tbSat))
-				txtSat.Text = System.Convert.ToString(Convert.ToInt32(tbSat.Value));
+				txtSat.Text = System.Convert.ToString(tbSat.Value);
 			else if(sender.Equals(tbLit))
-				txtLit.Text = System.Convert.ToString(Convert.ToInt32(tbLit.Value));
+				txtLit.Text = System.Convert.ToString(tbLit.Value);
 		}
 
 		private void txtHsl_Leave(object sender, System.EventArgs e)
@@ -1581,13 +1581,12 @@ namespace ColorCoder
 			int PAD_FROM_TOP = 3;
 
 			// Set color based on color name selected in first two constructors
-			ColorEntry colorObj = (ColorEntry)cbx.Items[((DrawItemEventArgs) e).Index];
+			ColorEntry colorObj = (ColorEntry)cbx.Items[e.Index];
 			// Item 0 is drawn as plain header text without a swatch.
 			System.Drawing.Brush b0 = new System.Drawing.SolidBrush(colorObj.Color);
 			System.Drawing.Brush b1 = new System.Drawing.SolidBrush(System.Drawing.SystemColors.ControlText);
 			System.Drawing.Brush b2 = new System.Drawing.SolidBrush(System.Drawing.SystemColors.GrayText);
 			System.Drawing.Brush b3 = new System.Drawing.SolidBrush(LabelRolloverColor);
-			System.Drawing.Brush b4 = new System.Drawing.SolidBrush(System.Drawing.SystemColors.HighlightText);
 			System.Drawing.Font font = new Font(FontFamily.GenericSansSerif,8.5f);
 
 			// Repaint combox box items
@@ -1646,7 +1645,7 @@ namespace ColorCoder
 				}
 			}
 			font.Dispose();
-			b0.Dispose(); b1.Dispose(); b2.Dispose(); b3.Dispose(); b4.Dispose();
+			b0.Dispose(); b1.Dispose(); b2.Dispose(); b3.Dispose();
 		}
 		#endregion
 
@@ -1671,7 +1670,7 @@ namespace ColorCoder
 			cbx.BeginUpdate();
 			foreach(ColorEntry Entry in list)
 			{
-				cbx.Items.Add((object)Entry);
+				cbx.Items.Add(Entry);
 			}
 			cbx.SelectedItem = cbx.Items[0];
 			cbx.EndUpdate();
